@@ -1,0 +1,139 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using NUnit.Framework;
+
+namespace TriapLibrary.Tests
+{
+    //Drives the real form as Program.Main builds it, on media made in a temporary folder
+    [TestFixture]
+    public class TriapLibraryTests
+    {
+        #region "Variable Declaration"
+        private static readonly string LibraryXml = Path.Combine(Application.StartupPath, "Library.xml");
+        private TriapLibrary form;
+        private string media;
+        private Timer answer;
+        private string answeredCaption;
+        #endregion
+        #region "Set Up"
+        [SetUp]
+        public void SetUp()
+        {
+            //Start from an empty media library
+            File.Delete(Path.Combine(Application.StartupPath, "MediaLibrary.txt"));
+            media = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(Path.Combine(media, "sub"));
+            WriteSong(Path.Combine(media, "one.wav"), 2, "First Song", "Some Artist", "An Album", "Rock");
+            WriteSong(Path.Combine(media, "sub", "two.wav"), 3, "Second", "Other", "B Side", "Jazz");
+            File.WriteAllText(Path.Combine(media, "notes.txt"), "not media");
+            form = new TriapLibrary();
+            form.Show();
+        }
+
+        [TearDown]
+        public void TearDown()
+        {
+            if (answer != null) answer.Dispose();
+            form.Dispose();
+            Directory.Delete(media, true);
+            File.Delete(LibraryXml);
+        }
+        #endregion
+        #region "Jobs"
+        [Test]
+        public void AddPath_ListsTypedFolderAndCountsItsFiles()
+        {
+            AddPath(media);
+
+            CollectionAssert.AreEqual(new[] { media }, List.Items);
+            Assert.AreEqual("Total number of files in directories : 3", Find("AddMediaStatusLabel").Text);
+        }
+        #endregion
+        #region "Helpers"
+        private Control Find(string name)
+        {
+            return form.Controls[name];
+        }
+
+        private CheckedListBox List
+        {
+            get { return (CheckedListBox)Find("PathsListBox"); }
+        }
+
+        private void Click(string button)
+        {
+            ((Button)Find(button)).PerformClick();
+        }
+
+        private void AddPath(string path)
+        {
+            Find("AddMediaPath").Text = path;
+            Click("AddPathButton");
+        }
+
+        //Answers the next modal box or dialog with its button of that text, keeping its caption
+        private void Answer(string button)
+        {
+            answeredCaption = null;
+            answer = new Timer { Interval = 50 };
+            answer.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    foreach (Control control in open.Controls)
+                    {
+                        if (open != form && control is Button && control.Text == button)
+                        {
+                            answer.Stop();
+                            answeredCaption = open.Text;
+                            ((Button)control).PerformClick();
+                            return;
+                        }
+                    }
+                }
+            };
+            answer.Start();
+        }
+
+        private static DataTable ReadLibraryXml()
+        {
+            DataSet library = new DataSet();
+            library.ReadXml(LibraryXml);
+            return library.Tables[0];
+        }
+
+        //A short silent WAV, tagged with taglib-sharp
+        private static void WriteSong(string path, int seconds, string title, string artist, string album, string genre)
+        {
+            const int rate = 1000;
+            using (BinaryWriter wav = new BinaryWriter(File.Create(path)))
+            {
+                wav.Write("RIFF".ToCharArray());
+                wav.Write(36 + rate * seconds);
+                wav.Write("WAVEfmt ".ToCharArray());
+                wav.Write(16);
+                wav.Write((short)1);
+                wav.Write((short)1);
+                wav.Write(rate);
+                wav.Write(rate);
+                wav.Write((short)1);
+                wav.Write((short)8);
+                wav.Write("data".ToCharArray());
+                wav.Write(rate * seconds);
+                wav.Write(new byte[rate * seconds]);
+            }
+            using (TagLib.File song = TagLib.File.Create(path))
+            {
+                song.Tag.Title = title;
+                song.Tag.Performers = new[] { artist };
+                song.Tag.Album = album;
+                song.Tag.Genres = new[] { genre };
+                song.Save();
+            }
+        }
+        #endregion
+    }
+}
