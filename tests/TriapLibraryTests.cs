@@ -3,6 +3,7 @@ using System.Data;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml;
 using NUnit.Framework;
 
 namespace TriapLibrary.Tests
@@ -50,6 +51,60 @@ namespace TriapLibrary.Tests
 
             CollectionAssert.AreEqual(new[] { media }, List.Items);
             Assert.AreEqual("Total number of files in directories : 3", Find("AddMediaStatusLabel").Text);
+        }
+
+        [Test]
+        public void StartAddingMedia_WritesTheMediaUnderListedPathsToLibraryXml()
+        {
+            //With no listed path nothing happens
+            Click("AddMediaStartButton");
+            Assert.IsFalse(File.Exists(LibraryXml));
+            Assert.AreEqual("", Find("AddMediaStatusLabel").Text);
+
+            AddPath(media);
+            Click("AddMediaStartButton");
+
+            DataTable library = ReadLibraryXml();
+            Assert.AreEqual(2, library.Rows.Count, "the text file is passed over");
+            CollectionAssert.AreEqual(new[] { "0", "First_x0020_Song", "Some_x0020_Artist", "An_x0020_Album", "Rock", "_x0030_0:02", XmlConvert.EncodeName(Path.Combine(media, "one.wav")), "2" }, library.Rows[0].ItemArray);
+            CollectionAssert.AreEqual(new[] { "1", "Second", "Other", "B_x0020_Side", "Jazz", "_x0030_0:03", XmlConvert.EncodeName(Path.Combine(media, "sub", "two.wav")), "3" }, library.Rows[1].ItemArray);
+            StringAssert.StartsWith("Done Adding 3 Files to Media Library", Find("AddMediaStatusLabel").Text);
+            Assert.AreEqual(0, List.Items.Count);
+            foreach (string name in new[] { "AddMediaStartButton", "AddMediaButton", "AddMediaPath", "AddPathButton", "PathsListBox", "RemovePathButton", "DeleteLibrary" })
+            {
+                Assert.IsTrue(Find(name).Enabled, name);
+            }
+
+            //Another round in the same window writes each entry once
+            AddPath(media);
+            Click("AddMediaStartButton");
+            Assert.AreEqual(2, ReadLibraryXml().Rows.Count);
+        }
+
+        [Test]
+        public void DeleteAllLibraryEntries_AnsweredYes_EmptiesTheLibraryAndDeletesLibraryXml()
+        {
+            AddPath(media);
+            Click("AddMediaStartButton");
+            string status = Find("AddMediaStatusLabel").Text;
+
+            Answer("No");
+            Click("DeleteLibrary");
+            Assert.AreEqual("Library Alert", answeredCaption);
+            Assert.IsTrue(File.Exists(LibraryXml));
+            Assert.AreEqual(status, Find("AddMediaStatusLabel").Text);
+
+            Answer("Yes");
+            Click("DeleteLibrary");
+            Assert.IsFalse(File.Exists(LibraryXml));
+            Assert.AreEqual("Deleting Done", Find("AddMediaStatusLabel").Text);
+
+            //A later round writes only what it adds to the emptied library
+            AddPath(Path.Combine(media, "sub"));
+            Click("AddMediaStartButton");
+            DataTable library = ReadLibraryXml();
+            Assert.AreEqual(1, library.Rows.Count);
+            Assert.AreEqual("Second", library.Rows[0]["SongName"]);
         }
         #endregion
         #region "Helpers"

@@ -145,7 +145,7 @@ namespace TriapLibrary
 
                 }
                 Cursor.Current = Cursors.Default;
-                File.Delete(Application.StartupPath + "\\Library.xml");
+                File.Delete(Path.Combine(Application.StartupPath, "Library.xml"));
                 AddMediaStatusLabel.Text = "Deleting Done";
             }
         }
@@ -225,6 +225,8 @@ namespace TriapLibrary
             WMPLib.IWMPPlaylist library = player.mediaCollection.getAll();
 
             DataTable libtable = LibraryDataSet.Tables[0];
+            //Empty the table first, so that Library.xml mirrors the media library
+            libtable.Clear();
             //Make Cursor Please Wait
             Cursor.Current = Cursors.WaitCursor;
             DataRow newlibraryentry;
@@ -246,7 +248,7 @@ namespace TriapLibrary
                 libtable.Rows.Add(newlibraryentry);
              }
 
-            libtable.WriteXml(Application.StartupPath + "\\Library.xml");
+            libtable.WriteXml(Path.Combine(Application.StartupPath, "Library.xml"));
             //Back to Normal Please
             Cursor.Current = Cursors.Default;
         }
