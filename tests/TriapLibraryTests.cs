@@ -54,6 +54,51 @@ namespace TriapLibrary.Tests
         }
 
         [Test]
+        public void AddPath_EmptyOrMissingPath_ListsNothing()
+        {
+            Answer("OK");
+            AddPath("");
+            Assert.IsNull(answeredCaption, "an empty box does nothing");
+
+            AddPath(Path.Combine(media, "missing"));
+            Assert.AreEqual("Path Error", answeredCaption);
+            Assert.AreEqual(0, List.Items.Count);
+            Assert.AreEqual("", Find("AddMediaStatusLabel").Text);
+        }
+
+        [Test]
+        public void AddFolder_ListsTheFolderTheDialogIsAnsweredWith()
+        {
+            FolderBrowserDialog dialog = (FolderBrowserDialog)typeof(TriapLibrary).GetField("AddMediaFolder", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            dialog.SelectedPath = media;
+
+            Answer("Cancel");
+            Click("AddMediaButton");
+            Assert.AreEqual(0, List.Items.Count);
+            Assert.AreEqual("", Find("AddMediaStatusLabel").Text);
+
+            Answer("OK");
+            Click("AddMediaButton");
+            CollectionAssert.AreEqual(new[] { media }, List.Items);
+            Assert.AreEqual("Total number of files in directories : 3", Find("AddMediaStatusLabel").Text);
+        }
+
+        [Test]
+        public void RemoveCheckedPath_RemovesTheTickedPathsOnly()
+        {
+            string other = Directory.CreateDirectory(Path.Combine(media, "other")).FullName;
+            AddPath(media);
+            AddPath(Path.Combine(media, "sub"));
+            AddPath(other);
+            List.SetItemChecked(0, true);
+            List.SetItemChecked(1, true);
+
+            Click("RemovePathButton");
+
+            CollectionAssert.AreEqual(new[] { other }, List.Items);
+        }
+
+        [Test]
         public void StartAddingMedia_WritesTheMediaUnderListedPathsToLibraryXml()
         {
             //With no listed path nothing happens
