@@ -154,26 +154,26 @@ namespace TriapLibrary
         {
             foreach (String item in this.PathsListBox.Items)
             {
-                AddStuff(item);
+                AddFiles(item);
             }
         }
         #region "Helpers"
         // This function will count all the files in all folders recursively within a given directory path
-        private void NumberOfFiles(string p)
+        private void NumberOfFiles(string directorypath)
         {
             try
             {
                 //Store all files
-                filepaths=Directory.GetFiles(p);
+                filepaths=Directory.GetFiles(directorypath);
                 //Increment files on directory
                 this.totalfilecount += filepaths.Length;
                 //Store all subdirectories
-                string [] files = Directory.GetDirectories(p);
+                string [] subdirectories = Directory.GetDirectories(directorypath);
                 //Iterate through subdirectories
-                foreach (string file in files)
+                foreach (string subdirectory in subdirectories)
                 {
                     //Recursively call this funciton to count files in them
-                    NumberOfFiles(file);
+                    NumberOfFiles(subdirectory);
                 }
             }
             catch (UnauthorizedAccessException) { }
@@ -181,13 +181,13 @@ namespace TriapLibrary
             catch (FileNotFoundException) { }
         }
         //This function will recursively add all files in a directory to Windows Media Libary
-        private void AddStuff(string p)
+        private void AddFiles(string directorypath)
         {
             filepaths = new string[0];
             try
             {
                 //Store the Files Found as String
-                filepaths = Directory.GetFiles(p);
+                filepaths = Directory.GetFiles(directorypath);
             }
             catch (UnauthorizedAccessException) { }
             catch (PathTooLongException) { }
@@ -205,12 +205,12 @@ namespace TriapLibrary
             try
             {
                 //Store all subdirectories
-                string[] files = Directory.GetDirectories(p);
+                string[] subdirectories = Directory.GetDirectories(directorypath);
                 //Iterate through subdirectories
-                foreach (string file in files)
+                foreach (string subdirectory in subdirectories)
                 {
                     //Recursively call this funciton to add files in them
-                    AddStuff(file);
+                    AddFiles(subdirectory);
                 }
             }
             catch (UnauthorizedAccessException) { }
