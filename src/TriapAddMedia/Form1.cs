@@ -200,7 +200,7 @@ namespace TriapLibrary
                     player.mediaCollection.add(file);
                 }
                 catch (System.Runtime.InteropServices.COMException) { }
-                    MediaAddProgressBar.Value = counter = counter + 1;
+                MediaAddProgressBar.Value = ++counter;
             }
             try
             {
