@@ -224,9 +224,8 @@ namespace TriapLibrary
             AddMediaStatusLabel.Text = "Creating Xml Records";
             WMPLib.IWMPPlaylist library = player.mediaCollection.getAll();
 
-            DataTable libtable = LibraryDataSet.Tables[0];
             //Empty the table first, so that Library.xml mirrors the media library
-            libtable.Clear();
+            MainLibraryTable.Clear();
             //Make Cursor Please Wait
             Cursor.Current = Cursors.WaitCursor;
             DataRow newlibraryentry;
@@ -236,19 +235,19 @@ namespace TriapLibrary
             for (int newlibrarycounter = 0; newlibrarycounter < medialibrarycount; newlibrarycounter++)
              {
                 media=library[newlibrarycounter];
-                newlibraryentry = libtable.NewRow();
-                newlibraryentry[0] = newlibrarycounter;
-                newlibraryentry[1] = XmlConvert.EncodeName(media.name);
-                newlibraryentry[2] = XmlConvert.EncodeName(media.getItemInfo("Artist"));
-                newlibraryentry[3] = XmlConvert.EncodeName(media.getItemInfo("Album"));
-                newlibraryentry[4] = XmlConvert.EncodeName(media.getItemInfo("Genre"));
-                newlibraryentry[5] = XmlConvert.EncodeName(media.durationString);
-                newlibraryentry[6] = XmlConvert.EncodeName(media.sourceURL);
-                newlibraryentry[7] = media.duration;
-                libtable.Rows.Add(newlibraryentry);
+                newlibraryentry = MainLibraryTable.NewRow();
+                newlibraryentry[IndexCol] = newlibrarycounter;
+                newlibraryentry[SongNameCol] = XmlConvert.EncodeName(media.name);
+                newlibraryentry[ArtistCol] = XmlConvert.EncodeName(media.getItemInfo("Artist"));
+                newlibraryentry[AlbumCol] = XmlConvert.EncodeName(media.getItemInfo("Album"));
+                newlibraryentry[GenreCol] = XmlConvert.EncodeName(media.getItemInfo("Genre"));
+                newlibraryentry[LengthCol] = XmlConvert.EncodeName(media.durationString);
+                newlibraryentry[FilePathCol] = XmlConvert.EncodeName(media.sourceURL);
+                newlibraryentry[LengthIntCol] = media.duration;
+                MainLibraryTable.Rows.Add(newlibraryentry);
              }
 
-            libtable.WriteXml(Path.Combine(Application.StartupPath, "Library.xml"));
+            MainLibraryTable.WriteXml(Path.Combine(Application.StartupPath, "Library.xml"));
             //Back to Normal Please
             Cursor.Current = Cursors.Default;
         }
